@@ -1,0 +1,18 @@
+// Stand-in for the host's plug-in API, which no registry serves: its log writes to standard output.
+using System;
+
+namespace Resto.Front.Api
+{
+    public static class PluginContext
+    {
+        public static HostLog Log { get; } = new HostLog();
+    }
+
+    public class HostLog
+    {
+        public void Info(string message) => Console.WriteLine("INFO " + message);
+        public void Warn(string message) => Console.WriteLine("WARN " + message);
+        public void Error(string message) => Console.WriteLine("ERROR " + message);
+        public void Error(string message, Exception exception) => Error(message + " " + exception.Message);
+    }
+}
