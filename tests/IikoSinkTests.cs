@@ -35,10 +35,11 @@ namespace Plugin.Extension.Tests
                 log.Error(new Exception("boom"), "x");
                 log.Warning("w");
                 log.Fatal("f");
+                log.Fatal(new Exception("crash"), "y");
                 log.Debug("d");
                 log.Verbose("v");
             });
-            Assert.Equal(new[] { "INFO i", "ERROR e", "ERROR x boom", "WARN w", "WARN f", "WARN d", "WARN v" }, lines);
+            Assert.Equal(new[] { "INFO i", "ERROR e", "ERROR x boom", "WARN w", "ERROR f", "ERROR y crash", "WARN d", "WARN v" }, lines);
         }
 
         [Fact]

@@ -18,15 +18,15 @@ namespace Plugin.Extension.LogEventSinks
         {
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Error with an exception is checked first so the exception is passed on to the host
-            // log rather than dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error or Fatal with an exception is checked first so the exception is passed on to the
+            // host log rather than dropped.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
@@ -38,7 +38,7 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every level other than Error and Information, including Fatal, Debug and Verbose,
+            // Every level other than Error, Fatal and Information, including Debug and Verbose,
             // ends up here as a host warning.
             PluginContext.Log.Warn(message);
         }
